@@ -592,7 +592,7 @@ namespace CLDefine
                                     strName.Trim();
                                     break;
                                 default:
-                                    nCnt = 0;
+                                    nCnt = -1;
                                     strValue = (string)obj;
                                     strValue.Trim();
 
@@ -610,7 +610,7 @@ namespace CLDefine
                                 case 0:
                                     break;
                                 default:
-                                    nCnt = 0;
+                                    nCnt = -1;
                                     nIntVal = (int)obj;
 
                                     if (child.GetPropertyInt(strName).Equals(nIntVal))
@@ -635,9 +635,9 @@ namespace CLDefine
                 {
                     foreach (CDataBlock child in m_arrSubDataBlock)
                     {
-                        if(child.GetBlock(args) != null)
+                        retDataBlock = child.GetBlock(args);
+                        if(retDataBlock != null)
                         {
-                            retDataBlock = child;
                             break;
                         }
                     }

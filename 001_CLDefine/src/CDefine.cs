@@ -1858,7 +1858,7 @@ namespace CLDefine {
             private static Dictionary<string, System.Int32> m_mapNameAndCode;
             #endregion
             #region Constructr
-            public CModel() {
+            static CModel() {
                 m_mapNameAndCode = new Dictionary<string, System.Int32>();
                 m_mapNameAndCode.Add(LP16, 17040001);
                 m_mapNameAndCode.Add(LP17, 17040002);
@@ -1921,7 +1921,7 @@ namespace CLDefine {
             private static Dictionary<string, System.Int32> m_mapNameAndCode;
             #endregion
             #region Constructr
-            public CEditType()
+            static CEditType()
             {
                 m_mapNameAndCode = new Dictionary<string, System.Int32>();
 

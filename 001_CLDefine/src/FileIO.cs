@@ -369,6 +369,7 @@ namespace CLDefine
                                         }
                                         strKey = "";
                                         strValue = "";
+                                        str = "";
                                     }
                                     else if(bEscape)
                                     {

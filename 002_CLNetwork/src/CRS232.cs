@@ -66,12 +66,12 @@ namespace CLNetwork
             {
                 ProcSendRetryData();
                 m_nRetryCount = m_nRetryCount + 1;
-                enRes = CDefine.DlcAckData.ACK_RETRY_COMM;
+                enRes = CDefine.DlcAckData.Retry;
             }
             else
             {
                 timerRetry.Enabled = false;
-                enRes = CDefine.DlcAckData.NAK_RESULT_TIMEOUT;
+                enRes = CDefine.DlcAckData.RetryOver;
             }
 
             clCmd.TargetPort = (int)m_clDataDevice.PortNo;
