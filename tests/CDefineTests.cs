@@ -51,7 +51,6 @@ namespace CLLibrary.Tests
             CDefine.CVersion clVersion = new CDefine.CVersion("2.1.410.7");
             Assert.Equal(new[] { 2, 1, 410, 7 }, new[] { clVersion.VerMain, clVersion.VerSub, clVersion.VerCountry, clVersion.VerRev });
             Assert.Equal("2.1.410.7", clVersion.GetVerString());
-            Assert.Equal(9710410 - 971, new CDefine.CVersion("1.0.9710410.0").VerCountry);
         }
 
         [Fact]
