@@ -40,6 +40,13 @@ namespace CLLibrary.Tests
             Assert.Null(clParam.GetDataObj(3));
             Assert.Equal(0, clParam.GetDataInt(3));
             Assert.Equal("", clParam.GetDataStr(3));
+
+            Assert.Equal(9810001, clParam.DelData(1));
+            Assert.Equal(2, clParam.GetDataCount());
+            Assert.Equal(7, clParam.GetDataInt(0));
+            Assert.Equal(new byte[] { 7 }, clParam.GetDataObj(1));
+            Assert.Equal(0, clParam.DelData(2));
+            Assert.Equal(2, clParam.GetDataCount());
         }
 
         [Fact]

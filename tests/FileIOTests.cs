@@ -100,6 +100,13 @@ namespace CLLibrary.Tests
             Assert.Same(clRoot.GetBlockByIndex(1), clRoot.GetBlockByContents("MENU"));
             Assert.Equal("PLU", clRoot.GetBlockByContents("DATABASE", new CDefine.CVersion("1.0.410.0")).GetPropertyStr("NAME"));
             Assert.Equal("TAX", clRoot.GetBlockByContents("DATABASE", new CDefine.CVersion()).GetPropertyStr("NAME"));
+
+            clRoot.Clear();
+            Assert.Equal(0, clRoot.GetBlockCount());
+            Assert.Null(clRoot.GetBlockByName("DbMain"));
+            Assert.Equal(9810001, CFileIO.LoadMetaDataFile(DataFile("MetaData.txt"), ref clRoot));
+            Assert.Equal(2, clRoot.GetBlockCount());
+            Assert.Equal(90110001, clRoot.GetBlockByName("TbPlu").GetPropertyInt("CODE"));
         }
 
         [Fact]

@@ -94,7 +94,11 @@ namespace CLDefine
 
         public void Clear()
         {
-
+            m_arrAttribute.Clear();
+            m_arrSubDataBlock.Clear();
+            m_mapCodeAndId.Clear();
+            m_mapNameAndId.Clear();
+            m_mapVerAndId.Clear();
         }
 
         public int AddProperty(CAttribute clProperty)

@@ -85,7 +85,12 @@ namespace CLDefine
 
         public int DelData(int nIndex)
         {
-            int nRetValue = 9810001;
+            int nRetValue = 0;
+            if (m_arrData.Count > nIndex)
+            {
+                m_arrData.RemoveAt(nIndex);
+                nRetValue = 9810001;
+            }
             return nRetValue;
         }
     }
