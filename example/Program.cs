@@ -17,6 +17,7 @@ namespace CLNetworkExample
     class Program
     {
         static bool m_bRetryOver = false;
+        static bool m_bAnswered = false;
 
         //-- CNetwork에서 수신된 Data를 받음.
         static int OnRecv(CCommand clCmd, CItem clData)
@@ -28,6 +29,10 @@ namespace CLNetworkExample
             if (objData is CDefine.DlcAckData && (CDefine.DlcAckData)objData == CDefine.DlcAckData.RetryOver)
             {
                 m_bRetryOver = true;
+            }
+            else if (objData is byte[])
+            {
+                m_bAnswered = true;    //-- 장치의 응답
             }
             return 9810001;
         }
@@ -91,9 +96,9 @@ namespace CLNetworkExample
             nRet = clNetwork.SendData(clCmd, clParam);
             Console.WriteLine("SendData: {0}", nRet);
 
-            //-- 재전송이 끝날 때까지 메시지 처리
+            //-- 장치가 응답하거나 재전송이 끝날 때까지 메시지 처리
             DateTime dtLimit = DateTime.Now.AddSeconds(10);
-            while (nRet == 9810001 && !m_bRetryOver && DateTime.Now < dtLimit)
+            while (nRet == 9810001 && !m_bRetryOver && !m_bAnswered && DateTime.Now < dtLimit)
             {
                 Application.DoEvents();
                 Thread.Sleep(10);

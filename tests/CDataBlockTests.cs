@@ -93,6 +93,10 @@ namespace CLLibrary.Tests
             Assert.Equal(7, clBlock.GetPropertyInt("NAME"));
             Assert.Equal(9810001, clBlock.SetStrProperty(CDefine.CElement.CODE_NAME, "12"));
             Assert.Equal("12", clBlock.GetPropertyStr("NAME"));
+            Assert.Equal(9810001, clBlock.SetStrProperty("NAME", "TbPlu"));
+            Assert.Equal("TbPlu", clBlock.GetPropertyStr(CDefine.CElement.CODE_NAME));
+            Assert.Equal(9810001, clBlock.SetStrProperty(CDefine.CElement.CODE_NAME, "TbTax"));
+            Assert.Equal("TbTax", clBlock.GetPropertyStr("NAME"));
 
             Assert.Equal(0, clBlock.SetStrProperty("MAX", "1"));
             Assert.Equal(0, clBlock.SetIntProperty(CDefine.CElement.CODE_MIN, 1));

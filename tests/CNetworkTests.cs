@@ -128,7 +128,7 @@ namespace CLLibrary.Tests
         public void SendCompleteStopsTheRetries()
         {
             StartDevice();
-            CCommand clDevice = new CCommand { TargetNetworkId = 0, TargetDeviceType = CDefine.CDevice.CODE_PRINTER };
+            CCommand clDevice = new CCommand { TargetNetworkId = 0, TargetDeviceType = CDefine.CDevice.CODE_KEYBOARD };
             CNetwork clNetwork = SetUp(clDevice, PORT_NO, 3);
             clNetwork.SetData(Command(CDefine.CCommand.COMM_CONNECT, clDevice), null);
 
@@ -173,6 +173,7 @@ namespace CLLibrary.Tests
             Assert.Equal(0, clNetwork.SetData(clRemote, clDevice));
             Assert.Equal(9810001, clNetwork.SetData(new CCommand { CommandMain = clScale.CommandMain, CommandSub = clScale.CommandSub, TargetDeviceType = CDefine.CDevice.CODE_AD }, clDevice));
             Assert.Equal(0, clNetwork.SetData(new CCommand { CommandMain = clScale.CommandMain, CommandSub = CDefine.CCommand.SUB_DATABLOCK, TargetDeviceType = CDefine.CDevice.CODE_AD }, clDevice));
+            Assert.Equal(0, clNetwork.SetData(new CCommand { CommandMain = CDefine.CCommand.CODE_GET_CAPTION, CommandSub = clScale.CommandSub, TargetDeviceType = CDefine.CDevice.CODE_AD }, clDevice));
             Assert.Equal(0, clNetwork.GetDataInt(Command(CDefine.CCommand.COMM_CHECKCONNECTION, clScale)));
             Assert.Equal(0, clNetwork.GetDataInt(Command(CDefine.CCommand.COMM_CHECKCONNECTION, clRemote)));
         }
@@ -195,7 +196,7 @@ namespace CLLibrary.Tests
                 Tuple.Create<Func<CCommand, bool, int>, int>((clCmd, bNull) => clNetwork.SetToPutMethod(clCmd, bNull ? null : delSet), 9810001),
                 Tuple.Create<Func<CCommand, bool, int>, int>((clCmd, bNull) => clNetwork.SetToPutIntMethod(clCmd, bNull ? null : delSetInt), 0),
                 Tuple.Create<Func<CCommand, bool, int>, int>((clCmd, bNull) => clNetwork.SetToPutStrMethod(clCmd, bNull ? null : delSetStr), 0),
-                Tuple.Create<Func<CCommand, bool, int>, int>((clCmd, bNull) => clNetwork.SetToGetMethod(clCmd, bNull ? null : delGet), 9810001),
+                Tuple.Create<Func<CCommand, bool, int>, int>((clCmd, bNull) => clNetwork.SetToGetMethod(clCmd, bNull ? null : delGet), 0),
                 Tuple.Create<Func<CCommand, bool, int>, int>((clCmd, bNull) => clNetwork.SetToGetIntMethod(clCmd, bNull ? null : delGetInt), 0),
                 Tuple.Create<Func<CCommand, bool, int>, int>((clCmd, bNull) => clNetwork.SetToGetStrMethod(clCmd, bNull ? null : delGetStr), 0),
             };

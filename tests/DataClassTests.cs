@@ -22,6 +22,8 @@ namespace CLLibrary.Tests
             Assert.Equal("Apple", clRecord.GetStrData("NAME"));
             Assert.Equal("", clRecord.GetStrData(5));
             Assert.Equal(0, clRecord.GetIntData(5));
+            Assert.Equal(0, clRecord.GetIntData(90110099));
+            Assert.Equal("", clRecord.GetStrData(90110099));
             Assert.Equal(12010018, clRecord.DataType);
         }
 
@@ -57,14 +59,16 @@ namespace CLLibrary.Tests
             clTable.AddColumn("NAME", "STR");
             clTable.AddColumn("DATE", "TME");
             clTable.AddColumn("DEPT", CDefine.CData.CLASS_I16);
+            clTable.AddColumn("WEIGHT", "I64");
             clTable.AddColumn("NONE", "");
             clTable.AddColumn("NONE", 12);
 
-            Assert.Equal(4, clTable.Columns.Count);
+            Assert.Equal(5, clTable.Columns.Count);
             Assert.Equal(typeof(int), clTable.Columns["PLU_NO"].DataType);
             Assert.Equal(typeof(string), clTable.Columns["NAME"].DataType);
             Assert.Equal(typeof(DateTime), clTable.Columns["DATE"].DataType);
             Assert.Equal(typeof(short), clTable.Columns["DEPT"].DataType);
+            Assert.Equal(typeof(long), clTable.Columns["WEIGHT"].DataType);
 
             foreach (object[] arrValues in new[] { new object[] { 1, "Apple" }, new object[] { 2, "Pear" } })
             {

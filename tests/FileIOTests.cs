@@ -85,7 +85,7 @@ namespace CLLibrary.Tests
             CDataBlock clTbPlu = clRoot.GetBlockByName("TbPlu");
             Assert.Equal(3, clTbPlu.GetBlockDepth());
             Assert.Equal(90110001, clTbPlu.GetPropertyInt("CODE"));
-            Assert.Equal("Plu Name", clTbPlu.GetPropertyStr("DEFAULT"));
+            Assert.Equal("Plu Name=[kg, g; // 1", clTbPlu.GetPropertyStr("DEFAULT"));
             Assert.Equal("A,B", clTbPlu.GetPropertyStr("DATA"));
             Assert.Equal(20, clTbPlu.GetPropertyInt("LEN"));
             Assert.Equal(5, clTbPlu.GetPropertyCount());

@@ -244,7 +244,7 @@ namespace CLDefine
                     break;
             }
 
-            return 9810001;
+            return nRetValue;
         }
 
         //-- 메소드를 등록한다

@@ -158,7 +158,7 @@ namespace CLDefine
         {
             CAttribute retRet = null;
 
-            strName.Trim();
+            strName = strName.Trim();
 
             foreach (CAttribute attr in m_arrAttribute)
             {
@@ -319,9 +319,9 @@ namespace CLDefine
                         case 12010004:
                         case 12010005:
                         case 12010006:
-                        case 12010008:
                             attr.IntValue = System.Convert.ToInt32(strValue);
                             break;
+                        case 12010008:
                         default:
                             attr.IntValue = 0;
                             break;
@@ -375,9 +375,9 @@ namespace CLDefine
                         case 12010004:
                         case 12010005:
                         case 12010006:
-                        case 12010008:
                             attr.IntValue = System.Convert.ToInt32(strValue);
                             break;
+                        case 12010008:
                         default:
                             attr.IntValue = 0;
                             break;
@@ -593,12 +593,12 @@ namespace CLDefine
                             {
                                 case 0:
                                     strName = (string)obj;
-                                    strName.Trim();
+                                    strName = strName.Trim();
                                     break;
                                 default:
                                     nCnt = -1;
                                     strValue = (string)obj;
-                                    strValue.Trim();
+                                    strValue = strValue.Trim();
 
                                     if (child.GetPropertyStr(strName).Equals(strValue))
                                     {
@@ -655,7 +655,7 @@ namespace CLDefine
         {
             CDataBlock retDataBlock = null;
             bool bIsFind = false;
-            strName.Trim();
+            strName = strName.Trim();
 
             if (strName.Length < 0)
             {

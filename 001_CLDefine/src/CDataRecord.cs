@@ -140,7 +140,7 @@ namespace CLDefine
             //-- 서버-클라이언트간에 참조되는 값이면?
             if (nCode > 10000)
             {
-                strName = this.m_mapCodeAndName[nCode];
+                this.m_mapCodeAndName.TryGetValue(nCode, out strName);
 
                 if (!string.IsNullOrEmpty(strName))
                 {
@@ -165,7 +165,7 @@ namespace CLDefine
             //-- 서버-클라이언트간에 참조되는 값이면?
             if (nCode > 10000)
             {
-                strName = this.m_mapCodeAndName[nCode];
+                this.m_mapCodeAndName.TryGetValue(nCode, out strName);
 
                 if (!string.IsNullOrEmpty(strName))
                 {

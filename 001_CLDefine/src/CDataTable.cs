@@ -98,7 +98,8 @@ namespace CLDefine
                 case 12010006: //-- INT32, INT
                     clVarType = typeof(Int32);
                     break;
-                case 12010007: //-- FLOAT
+                case 12010007: //-- INT64, LONG
+                    clVarType = typeof(Int64);
                     break;
                 case 12010008: //-- STRING
                     clVarType = typeof(string);

@@ -1109,7 +1109,7 @@ namespace CLDefine {
                 System.Int32 nRet = 0;
                 if( strName.Length < 1 ) return nRet;
 
-                nRet = m_mapNameAndCode[strName];
+                m_mapNameAndCode.TryGetValue(strName, out nRet);
 
                 return nRet;
             }
@@ -1234,7 +1234,7 @@ namespace CLDefine {
             public const System.Int32 CODE_SET_DATA                     = 13030017;
             public const System.Int32 CODE_SET_PROPERTY                 = 13030018;
             public const System.Int32 CODE_SET_RECORD                   = 13030019;
-            public const System.Int32 CODE_SET_CONFIG                   = 13030010;
+            public const System.Int32 CODE_SET_CONFIG                   = 13030020;
             public const System.Int32 CODE_SEND_DATA                    = 13030021;
             public const System.Int32 CODE_RECV_EVENT                   = 13030022;
             public const System.Int32 CODE_RECV_DATA                    = 13030023;
@@ -1835,7 +1835,7 @@ namespace CLDefine {
                 }
 
                 if (VerCountry > 10000) {
-                    VerCountry = VerCountry - 971;
+                    VerCountry = VerCountry - 9710000;
                 }
 
             }
@@ -1878,7 +1878,7 @@ namespace CLDefine {
                 System.Int32 nRet = 0;
                 if (strName.Length < 1) return nRet;
 
-                nRet = m_mapNameAndCode[strName];
+                m_mapNameAndCode.TryGetValue(strName, out nRet);
 
                 return nRet;
             }
@@ -1936,7 +1936,7 @@ namespace CLDefine {
                 System.Int32 nRet = 0;
                 if( strName.Length < 1 ) return nRet;
 
-                nRet = m_mapNameAndCode[strName];
+                m_mapNameAndCode.TryGetValue(strName, out nRet);
 
                 return nRet;
             }

@@ -39,6 +39,7 @@ namespace CLDefine
             {
                 if(file.Length < 1)
                 {
+                    refReturnedString = strDefault;
                     return nRet;
                 }
 
@@ -153,6 +154,7 @@ namespace CLDefine
 
                         if (strLine.Length < 1)
                         {
+                            writer.Enqueue(strLine);
                             continue;
                         }
 
@@ -234,6 +236,7 @@ namespace CLDefine
                 }
                 catch
                 {
+                    nRet = -9809999;
                 }
             }
 
@@ -270,6 +273,12 @@ namespace CLDefine
                         string str = "";
                         for (; i < s.Length; i++)
                         {
+                            if (bQuotation && !bEscape && !s[i].Equals('"') && !s[i].Equals('\\'))
+                            {
+                                str += s[i];
+                                continue;
+                            }
+
                             switch (s[i])
                             {
                                 case '[':
@@ -282,9 +291,9 @@ namespace CLDefine
                                         bQuotation = false; //"
                                         bEscape = false; //\
 
-                                        if (clDataBlock.OpenBlock() != 0)
+                                        if (clDataBlock.OpenBlock() == 0)
                                         {
-                                            break;
+                                            return nRet;
                                         }
                                     }
                                     else
@@ -308,9 +317,9 @@ namespace CLDefine
                                         strValue = "";
                                         str = "";
                                         str += s[i];
-                                        if (clDataBlock.CloseBlock() != 0)
+                                        if (clDataBlock.CloseBlock() == 0)
                                         {
-                                            break;
+                                            return nRet;
                                         }
                                     }
                                     else

@@ -47,6 +47,7 @@ namespace CLNetwork
                     switch (clCmd.TargetDeviceType)
                     {
                         case 14010003:
+                        case 14010009:
                         case 14010016:
                             #region  RS232
                             if (m_serial != null)
@@ -183,7 +184,7 @@ namespace CLNetwork
                             break;
                     }
                     break;
-                case 13030010:
+                case 13030020:
                     switch (clCmd.CommandSub)
                     {
                         case 13530035:  // 13530035 : SEQ_INIT_NETWORK_INFO

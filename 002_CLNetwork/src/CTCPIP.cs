@@ -46,7 +46,6 @@ namespace CLNetwork
         {
             timerRetry = new System.Windows.Forms.Timer();
             timerRetry.Tick += new EventHandler(timerRetry_Tick);
-            StartClient("10.10.0.165", 20304);
         }
 
         #region Thread 2
@@ -281,7 +280,15 @@ namespace CLNetwork
             {
                 if (m_Nts.CanRead)
                 {
-                    string stmFromTcp = m_stmReader.ReadLine();
+                    string stmFromTcp;
+                    try
+                    {
+                        stmFromTcp = m_stmReader.ReadLine();
+                    }
+                    catch (IOException)
+                    {
+                        return; // 상대가 연결을 끊음
+                    }
 
                     if (stmFromTcp == null) return;
 
@@ -295,7 +302,7 @@ namespace CLNetwork
                         clParam.AddData(stmFromTcp);
 
                         OnRecv(clCmd, clParam);
-                        timerRetry.Enabled = false;
+                        m_nRetryCount = m_clDataDevice.RetryCount; // 타이머는 UI 스레드의 다음 Tick에서 멈춘다
                     }
                 }
             }
@@ -354,9 +361,16 @@ namespace CLNetwork
                         m_stmWriter.Write((char[])objData, 0, ((char[])objData).Length);
                         m_stmWriter.Flush();
                     }
+                    else if (objData is byte[])
+                    {
+                        m_Nts.Write((byte[])objData, 0, ((byte[])objData).Length);
+                    }
                     if (m_clDataDevice.RetryCount > 0)
                     {
-                        m_nRetryCount = 0;
+                        if (timerRetry.Enabled == false)
+                        {
+                            m_nRetryCount = 0;
+                        }
                         m_objRetryData = objData;
 
                         timerRetry.Enabled = true;
