@@ -1,11 +1,9 @@
 //-- Library
 using System;
 using System.Collections.Generic;
+using System.Data;
 //-- Application Library
 using CLDefine;
-using System;
-using System.Collections.Generic;
-using System.Data;
 
 namespace CLDefine
 {
@@ -76,7 +74,6 @@ namespace CLDefine
                 return;
             }
 
-            DataColumn dtCol = new DataColumn();
             int nCode = CDefine.CData.GetCode(strType);
             this.AddColumn(strName, nCode);
         }

@@ -15,8 +15,6 @@ namespace CLDefine
 
             refReturnedString = "";
 
-            FileStream fsLoadFile = null;
-
             #region check parameter
             if (strSectionName == null || strKeyName == null)
             {
@@ -35,7 +33,7 @@ namespace CLDefine
             }
             #endregion
 
-            using (FileStream file = fsLoadFile = new FileStream(strFileName, FileMode.Open, FileAccess.Read, FileShare.Read))
+            using (FileStream file = new FileStream(strFileName, FileMode.Open, FileAccess.Read, FileShare.Read))
             {
                 if(file.Length < 1)
                 {
@@ -113,8 +111,6 @@ namespace CLDefine
         {
             int nRet = 0;
 
-            FileStream fsLoadFile = null;
-
             #region check parameter
             if (strSectionName == null || strKeyName == null)
             {
@@ -129,7 +125,7 @@ namespace CLDefine
 
             if (!System.IO.File.Exists(strFileName))
             {
-                using (FileStream file = fsLoadFile = new FileStream(strFileName, FileMode.CreateNew, FileAccess.Write, FileShare.Read))
+                using (FileStream file = new FileStream(strFileName, FileMode.CreateNew, FileAccess.Write, FileShare.Read))
                 {
                     using (StreamWriter sw = new StreamWriter(file, Encoding.Default))
                     {
@@ -191,7 +187,6 @@ namespace CLDefine
                             if (equalIndex > -1)
                             {
                                 string strKey = strLine.Substring(0, (equalIndex)).TrimEnd(); //TrimEnd
-                                string strNotUsed = strLine.Substring(equalIndex + 1).TrimStart(); //TrimStart
                                 if (string.Compare(strKeyName, strKey) == 0)
                                 {
                                     strFoundLine = strKey + "=" + strValue; // set CURRENT VALUE
@@ -214,7 +209,7 @@ namespace CLDefine
                         // not found section & not found Key
                         string strNewSection = "[" + strSectionName + "]";
                         writer.Enqueue(strNewSection);
-                        strFoundLine = strKeyName + "=" + strValue;; // set CURRENT VALUE
+                        strFoundLine = strKeyName + "=" + strValue; // set CURRENT VALUE
                         writer.Enqueue(strFoundLine);
                     }
 
@@ -223,7 +218,7 @@ namespace CLDefine
 
                 try
                 {
-                    using (FileStream file = fsLoadFile = new FileStream(strFileName, FileMode.Create, FileAccess.Write, FileShare.Read))
+                    using (FileStream file = new FileStream(strFileName, FileMode.Create, FileAccess.Write, FileShare.Read))
                     using (StreamWriter sw = new StreamWriter(file, Encoding.Default))
                     {
                         foreach (string strLines in writer)
