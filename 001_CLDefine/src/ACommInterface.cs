@@ -109,10 +109,10 @@ namespace CLDefine
             switch (clCmd.DataType)
             {
                 case 16010001: //-- 메소드 타입 onRecv
-                    this.AppOnRecv += new DelegateSetMethod(delegateData);
+                    this.AppOnRecv += delegateData;
                     break;
                 case 16010002: //-- 메소드 타입 onEvent
-                    this.AppOnEvent += new DelegateSetMethod(delegateData);
+                    this.AppOnEvent += delegateData;
                     break;
                 default:
                     break;
@@ -139,22 +139,22 @@ namespace CLDefine
             switch (clCmd.DataType)
             {
                 case 16010003: //-- 메소드 타입 InitLibrary
-                    this.AppInitLibrary = new DelegateSetMethod(delegateData);
+                    this.AppInitLibrary = delegateData;
                     break;
                 case 16010004: //-- 메소드 타입 DestroyLibrary
-                    this.AppDestroyLibrary = new DelegateSetMethod(delegateData);
+                    this.AppDestroyLibrary = delegateData;
                     break;
                 case 16010005: //-- 메소드 타입 ReloadLibrary
-                    this.AppReloadLibrary = new DelegateSetMethod(delegateData);
+                    this.AppReloadLibrary = delegateData;
                     break;
                 case 16010006: //-- 메소드 타입 SendData
-                    this.AppSendData = new DelegateSetMethod(delegateData);
+                    this.AppSendData = delegateData;
                     break;
                 case 16010007: //-- 메소드 타입 SendCompelte
-                    this.AppSendComplete = new DelegateSetMethod(delegateData);
+                    this.AppSendComplete = delegateData;
                     break;
                 case 16010008: //-- 메소드 타입 SetData
-                    this.AppSetData = new DelegateSetMethod(delegateData);
+                    this.AppSetData = delegateData;
                     break;
                 default:
                     break;
@@ -237,7 +237,7 @@ namespace CLDefine
             switch (clCmd.DataType)
             {
                 case 16010011: //-- 메소드 타입 GetData
-                    this.AppGetData = new DelegateGetMethod(delegateData);
+                    this.AppGetData = delegateData;
                     nRetValue = 9810001;
                     break;
                 default:

@@ -37,8 +37,7 @@ namespace CLNetwork
         {
             int nRes = 0;
             string strData = "";
-            CDataParam clDataParam = new CDataParam();
-            clDataParam = (CDataParam)clData;
+            CDataParam clDataParam = (CDataParam)clData;
 
             int i;
             switch (clCmd.TargetNetworkId)

@@ -33,7 +33,7 @@ namespace CLNetwork
 
         public int SetRecvMethod(DelegateSetMethod delegateData)
         {
-            OnRecv = new DelegateSetMethod(delegateData);
+            OnRecv = delegateData;
 
             return 9810001;
         }
@@ -44,7 +44,7 @@ namespace CLNetwork
 
             m_strPortName = "COM" + m_clDataDevice.PortNo.ToString();
 
-            timerRetry.Interval = (int)m_clDataDevice.TimeOut;
+            timerRetry.Interval = m_clDataDevice.TimeOut;
 
             return 9810001;
         }
@@ -74,7 +74,7 @@ namespace CLNetwork
                 enRes = CDefine.DlcAckData.RetryOver;
             }
 
-            clCmd.TargetPort = (int)m_clDataDevice.PortNo;
+            clCmd.TargetPort = m_clDataDevice.PortNo;
             clCmd.CommandMain = (int)13040007;
 
             clData.AddData(enRes);
@@ -96,10 +96,10 @@ namespace CLNetwork
                         ProcDisconnect();
                     }
                     this.PortName = m_strPortName;
-                    this.BaudRate = (int)m_clDataDevice.BaudRate;
-                    this.DataBits = (int)m_clDataDevice.DataBit;
-                    this.Parity = (Parity)(int)m_clDataDevice.ParityBit;
-                    this.StopBits = (StopBits)(int)m_clDataDevice.StopBit;
+                    this.BaudRate = m_clDataDevice.BaudRate;
+                    this.DataBits = m_clDataDevice.DataBit;
+                    this.Parity = (Parity)m_clDataDevice.ParityBit;
+                    this.StopBits = (StopBits)m_clDataDevice.StopBit;
 
                     this.Open();
 
@@ -150,14 +150,14 @@ namespace CLNetwork
         public int SetRetryCount(short wdCount)
         {
             int nRes = 0;
-            m_clDataDevice.RetryCount = (short)wdCount;
+            m_clDataDevice.RetryCount = wdCount;
 
             return nRes;
         }
         public int SetTimeOut(short wdTimeOut)
         {
             int nRes = 0;
-            m_clDataDevice.TimeOut = (short)wdTimeOut;
+            m_clDataDevice.TimeOut = wdTimeOut;
 
             return nRes;
         }
@@ -256,7 +256,7 @@ namespace CLNetwork
                 CCommand clCmd = new CCommand();
                 CDataParam clParam = new CDataParam();
 
-                clCmd.TargetPort = (int)m_clDataDevice.PortNo;
+                clCmd.TargetPort = m_clDataDevice.PortNo;
 
                 clParam.AddData(buff);
 

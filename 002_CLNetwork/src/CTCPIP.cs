@@ -239,7 +239,7 @@ namespace CLNetwork
             int nRes = 0;
 
             m_clDataDevice = clDeviceInfo;
-            timerRetry.Interval = (int)m_clDataDevice.TimeOut;
+            timerRetry.Interval = m_clDataDevice.TimeOut;
 
             m_IP = m_clDataDevice.Ip;
             m_Port = m_clDataDevice.PortNo;
@@ -297,7 +297,7 @@ namespace CLNetwork
                         CCommand clCmd = new CCommand();
                         CDataParam clParam = new CDataParam();
 
-                        clCmd.TargetPort = (int)m_clDataDevice.PortNo;
+                        clCmd.TargetPort = m_clDataDevice.PortNo;
 
                         clParam.AddData(stmFromTcp);
 
@@ -332,14 +332,14 @@ namespace CLNetwork
         public int SetRetryCount(short wdCount)
         {
             int nRes = 0;
-            m_clDataDevice.RetryCount = (short)wdCount;
+            m_clDataDevice.RetryCount = wdCount;
 
             return nRes;
         }
         public int SetTimeOut(short wdTimeOut)
         {
             int nRes = 0;
-            m_clDataDevice.TimeOut = (short)wdTimeOut;
+            m_clDataDevice.TimeOut = wdTimeOut;
 
             return nRes;
         }
