@@ -108,17 +108,17 @@ namespace CLDefine
 
             switch (clCmd.DataType)
             {
-                case 16010001: //-- 메소드 타입 onRecv
+                case CDefine.CInterface.ONRECV: //-- 메소드 타입 onRecv
                     this.AppOnRecv += delegateData;
                     break;
-                case 16010002: //-- 메소드 타입 onEvent
+                case CDefine.CInterface.ONEVENT: //-- 메소드 타입 onEvent
                     this.AppOnEvent += delegateData;
                     break;
                 default:
                     break;
             }
 
-            return 9810001;
+            return CDefine.CReturn.SUCCESS;
         }
 
         //-- 메소드를 등록한다
@@ -138,29 +138,29 @@ namespace CLDefine
 
             switch (clCmd.DataType)
             {
-                case 16010003: //-- 메소드 타입 InitLibrary
+                case CDefine.CInterface.INITLIBRARY: //-- 메소드 타입 InitLibrary
                     this.AppInitLibrary = delegateData;
                     break;
-                case 16010004: //-- 메소드 타입 DestroyLibrary
+                case CDefine.CInterface.DESTROYLIBRARY: //-- 메소드 타입 DestroyLibrary
                     this.AppDestroyLibrary = delegateData;
                     break;
-                case 16010005: //-- 메소드 타입 ReloadLibrary
+                case CDefine.CInterface.RELOADLIBRARY: //-- 메소드 타입 ReloadLibrary
                     this.AppReloadLibrary = delegateData;
                     break;
-                case 16010006: //-- 메소드 타입 SendData
+                case CDefine.CInterface.SENDDATA: //-- 메소드 타입 SendData
                     this.AppSendData = delegateData;
                     break;
-                case 16010007: //-- 메소드 타입 SendCompelte
+                case CDefine.CInterface.SENDCOMPLETE: //-- 메소드 타입 SendComplete
                     this.AppSendComplete = delegateData;
                     break;
-                case 16010008: //-- 메소드 타입 SetData
+                case CDefine.CInterface.SETDATA: //-- 메소드 타입 SetData
                     this.AppSetData = delegateData;
                     break;
                 default:
                     break;
             }
 
-            return 9810001;
+            return CDefine.CReturn.SUCCESS;
         }
 
         //-- 메소드를 등록한다
@@ -180,9 +180,9 @@ namespace CLDefine
 
             switch (clCmd.DataType)
             {
-                case 16010009: //-- 메소드 타입 SetDataInt
+                case CDefine.CInterface.SETDATAINT: //-- 메소드 타입 SetDataInt
                     this.AppSetDataInt = delegateData;
-                    nRetValue = 9810001;
+                    nRetValue = CDefine.CReturn.SUCCESS;
                     break;
                 default:
                     break;
@@ -208,9 +208,9 @@ namespace CLDefine
 
             switch (clCmd.DataType)
             {
-                case 16010010: //-- 메소드 타입 SetDataStr
+                case CDefine.CInterface.SETDATASTR: //-- 메소드 타입 SetDataStr
                     this.AppSetDataStr = delegateData;
-                    nRetValue = 9810001;
+                    nRetValue = CDefine.CReturn.SUCCESS;
                     break;
                 default:
                     break;
@@ -236,9 +236,9 @@ namespace CLDefine
 
             switch (clCmd.DataType)
             {
-                case 16010011: //-- 메소드 타입 GetData
+                case CDefine.CInterface.GETDATA: //-- 메소드 타입 GetData
                     this.AppGetData = delegateData;
-                    nRetValue = 9810001;
+                    nRetValue = CDefine.CReturn.SUCCESS;
                     break;
                 default:
                     break;
@@ -264,9 +264,9 @@ namespace CLDefine
 
             switch (clCmd.DataType)
             {
-                case 16010012: //-- 메소드 타입 GetDataInt
+                case CDefine.CInterface.GETDATAINT: //-- 메소드 타입 GetDataInt
                     this.AppGetDataInt = delegateData;
-                    nRetValue = 9810001;
+                    nRetValue = CDefine.CReturn.SUCCESS;
                     break;
                 default:
                     break;
@@ -292,9 +292,9 @@ namespace CLDefine
 
             switch (clCmd.DataType)
             {
-                case 16010013: //-- 메소드 타입 GetDataStr
+                case CDefine.CInterface.GETDATASTR: //-- 메소드 타입 GetDataStr
                     this.AppGetDataStr = delegateData;
-                    nRetValue = 9810001;
+                    nRetValue = CDefine.CReturn.SUCCESS;
                     break;
                 default:
                     break;

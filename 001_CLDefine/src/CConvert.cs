@@ -14,84 +14,84 @@ namespace CLDefine
             //--
             //-- Get Variant Type (12010006: INTEGER, 12010008: STRING)
             if (strName == "DEFINE") {
-                clRetValue.VarTypeCode = 12010008;
+                clRetValue.VarTypeCode = CDefine.CData.CLASS_STR;
             }
             else if (strName == "NAME") {
-                clRetValue.VarTypeCode = 12010008;
+                clRetValue.VarTypeCode = CDefine.CData.CLASS_STR;
             }
             else if (strName == "CODE") {
-                clRetValue.VarTypeCode = 12010006;
+                clRetValue.VarTypeCode = CDefine.CData.CLASS_I32;
             }
             else if (strName == "AUTHORITY") {
-                clRetValue.VarTypeCode = 12010006;
+                clRetValue.VarTypeCode = CDefine.CData.CLASS_I32;
             }
             else if (strName == "BEGIN") {
-                clRetValue.VarTypeCode = 12010006;
+                clRetValue.VarTypeCode = CDefine.CData.CLASS_I32;
             }
             else if (strName == "CAP") {
-                clRetValue.VarTypeCode = 12010006;
+                clRetValue.VarTypeCode = CDefine.CData.CLASS_I32;
             }
             else if (strName == "CODEMATCH") {
-                clRetValue.VarTypeCode = 12010006;
+                clRetValue.VarTypeCode = CDefine.CData.CLASS_I32;
             }
             else if (strName == "CONTENTS") {
-                clRetValue.VarTypeCode = 12010008;
+                clRetValue.VarTypeCode = CDefine.CData.CLASS_STR;
             }
             else if (strName == "COUNTRY") {
-                clRetValue.VarTypeCode = 12010008;
+                clRetValue.VarTypeCode = CDefine.CData.CLASS_STR;
                 clRetValue.ItemVerCountry = CDefine.CCountry.GetCode(strValue);
                 clRetValue.ItemCountryName = strValue;
             }
             else if (strName == "DATA") {
-                clRetValue.VarTypeCode = 12010008;
+                clRetValue.VarTypeCode = CDefine.CData.CLASS_STR;
             }
             else if (strName == "DEFAULT") {
-                clRetValue.VarTypeCode = 12010008;
+                clRetValue.VarTypeCode = CDefine.CData.CLASS_STR;
             }
             else if (strName == "EDITTYPE") {
-                clRetValue.VarTypeCode = 12010008;
+                clRetValue.VarTypeCode = CDefine.CData.CLASS_STR;
             }
             else if (strName == "LEN") {
-                clRetValue.VarTypeCode = 12010006;
+                clRetValue.VarTypeCode = CDefine.CData.CLASS_I32;
             }
             else if (strName == "LEVEL") {
-                clRetValue.VarTypeCode = 12010006;
+                clRetValue.VarTypeCode = CDefine.CData.CLASS_I32;
             }
             else if (strName == "MAX") {
-                clRetValue.VarTypeCode = 12010006;
+                clRetValue.VarTypeCode = CDefine.CData.CLASS_I32;
             }
             else if (strName == "MIN") {
-                clRetValue.VarTypeCode = 12010006;
+                clRetValue.VarTypeCode = CDefine.CData.CLASS_I32;
             }
             else if (strName == "MODEL") {
-                clRetValue.VarTypeCode = 12010008;
+                clRetValue.VarTypeCode = CDefine.CData.CLASS_STR;
             }
             else if (strName == "PARENT") {
-                clRetValue.VarTypeCode = 12010008;
+                clRetValue.VarTypeCode = CDefine.CData.CLASS_STR;
             }
             else if (strName == "USE") {
-                clRetValue.VarTypeCode = 12010006;
+                clRetValue.VarTypeCode = CDefine.CData.CLASS_I32;
             }
             else if (strName == "VARIANT") {
-                clRetValue.VarTypeCode = 12010008;
+                clRetValue.VarTypeCode = CDefine.CData.CLASS_STR;
             }
             else if (strName == "VENDOR") {
-                clRetValue.VarTypeCode = 12010008;
+                clRetValue.VarTypeCode = CDefine.CData.CLASS_STR;
             }
             else if (strName == "FORM") {
-                clRetValue.VarTypeCode = 12010008;
+                clRetValue.VarTypeCode = CDefine.CData.CLASS_STR;
             }
             else if (strName == "INDEX") {
-                clRetValue.VarTypeCode = 12010006;
+                clRetValue.VarTypeCode = CDefine.CData.CLASS_I32;
             }
             else if (strName == "FIELD") {
-                clRetValue.VarTypeCode = 12010008;
+                clRetValue.VarTypeCode = CDefine.CData.CLASS_STR;
             }
             else if (strName == "SOURCE") {
-                clRetValue.VarTypeCode = 12010008;
+                clRetValue.VarTypeCode = CDefine.CData.CLASS_STR;
             }
             else if (strName == "VERSION") {
-                clRetValue.VarTypeCode = 12010008;
+                clRetValue.VarTypeCode = CDefine.CData.CLASS_STR;
                 clRetValue.ItemVerString = strValue;
 
                 int nCounting = 0;
@@ -131,7 +131,7 @@ namespace CLDefine
             //-- Set Attribute
             clRetValue.ItemCode = CDefine.CElement.GetCode(strName);
             clRetValue.ItemName = strName;
-            clRetValue.ItemType = 12010013; //-- DATA ATTRIBUTE
+            clRetValue.ItemType = CDefine.CData.CLASS_ELEMENT; //-- DATA ATTRIBUTE
 
             //--
             clRetValue.VarTypeName = CDefine.CData.GetName(clRetValue.VarTypeCode);
@@ -140,9 +140,9 @@ namespace CLDefine
             clRetValue.StrValue = strValue;
 
             switch (clRetValue.VarTypeCode) {
-                case 12010004: //-- BYTE
-                case 12010005: //-- INT16
-                case 12010006: //-- INTEGER
+                case CDefine.CData.CLASS_I08: //-- BYTE
+                case CDefine.CData.CLASS_I16: //-- INT16
+                case CDefine.CData.CLASS_I32: //-- INTEGER
                     clRetValue.IntValue = Convert.ToInt32(strValue);
                     break;
                 default:

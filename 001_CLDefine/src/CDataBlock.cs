@@ -54,7 +54,7 @@ namespace CLDefine
                 m_mapVerAndId = new Dictionary<string, int>();
             }
 
-            ItemType = 12010017;
+            ItemType = CDefine.CData.CLASS_DATABLOCK;
         }
 
 
@@ -89,7 +89,7 @@ namespace CLDefine
                 m_mapVerAndId = new Dictionary<string, int>();
             }
 
-            ItemType = 12010017;
+            ItemType = CDefine.CData.CLASS_DATABLOCK;
         }
 
         public void Clear()
@@ -113,7 +113,7 @@ namespace CLDefine
                 if (((CDataBlock)m_arrSubDataBlock[nLastId]).IsBlockOpen() == false)
                 {
                     m_arrAttribute.Add(clProperty);
-                    nRet = 9810001;
+                    nRet = CDefine.CReturn.SUCCESS;
                 }
                 else
                 {
@@ -123,7 +123,7 @@ namespace CLDefine
             else
             {
                 m_arrAttribute.Add(clProperty);
-                nRet = 9810001;
+                nRet = CDefine.CReturn.SUCCESS;
             }
 
             return nRet;
@@ -197,13 +197,13 @@ namespace CLDefine
                 {
                     switch (attr.VarTypeCode)
                     {
-                        case 12010004:
-                        case 12010005:
-                        case 12010006:
+                        case CDefine.CData.CLASS_I08:
+                        case CDefine.CData.CLASS_I16:
+                        case CDefine.CData.CLASS_I32:
                             nRet = attr.IntValue;
                             break;
 
-                        case 12010008:
+                        case CDefine.CData.CLASS_STR:
                             nRet = System.Convert.ToInt32(attr.StrValue);
                             break;
                         default:
@@ -225,14 +225,14 @@ namespace CLDefine
                 {
                     switch (attr.VarTypeCode)
                     {
-                        case 12010004:
-                        case 12010005:
-                        case 12010006:
+                        case CDefine.CData.CLASS_I08:
+                        case CDefine.CData.CLASS_I16:
+                        case CDefine.CData.CLASS_I32:
                             strRet = attr.IntValue.ToString();
                             bFind = true;
                             break;
 
-                        case 12010008:
+                        case CDefine.CData.CLASS_STR:
                             strRet = attr.StrValue;
                             bFind = true;
                             break;
@@ -258,13 +258,13 @@ namespace CLDefine
                 {
                     switch (attr.VarTypeCode)
                     {
-                        case 12010004:
-                        case 12010005:
-                        case 12010006:
+                        case CDefine.CData.CLASS_I08:
+                        case CDefine.CData.CLASS_I16:
+                        case CDefine.CData.CLASS_I32:
                             nRet = attr.IntValue;
                             break;
 
-                        case 12010008:
+                        case CDefine.CData.CLASS_STR:
                             nRet = System.Convert.ToInt32(attr.StrValue);
                             break;
                         default:
@@ -285,13 +285,13 @@ namespace CLDefine
                 {
                     switch (attr.VarTypeCode)
                     {
-                        case 12010004:
-                        case 12010005:
-                        case 12010006:
+                        case CDefine.CData.CLASS_I08:
+                        case CDefine.CData.CLASS_I16:
+                        case CDefine.CData.CLASS_I32:
                             strRet = attr.IntValue.ToString();
                             break;
 
-                        case 12010008:
+                        case CDefine.CData.CLASS_STR:
                             strRet = attr.StrValue;
                             break;
                         default:
@@ -311,17 +311,17 @@ namespace CLDefine
             {
                 if (attr.ItemName.Equals(strName))
                 {
-                    nRet = 9810001;
+                    nRet = CDefine.CReturn.SUCCESS;
                     attr.StrValue = strValue;
 
                     switch (attr.VarTypeCode)
                     {
-                        case 12010004:
-                        case 12010005:
-                        case 12010006:
+                        case CDefine.CData.CLASS_I08:
+                        case CDefine.CData.CLASS_I16:
+                        case CDefine.CData.CLASS_I32:
                             attr.IntValue = System.Convert.ToInt32(strValue);
                             break;
-                        case 12010008:
+                        case CDefine.CData.CLASS_STR:
                         default:
                             attr.IntValue = 0;
                             break;
@@ -339,15 +339,15 @@ namespace CLDefine
             {
                 if (attr.ItemName.Equals(strName))
                 {
-                    nRet = 9810001;
+                    nRet = CDefine.CReturn.SUCCESS;
                     attr.StrValue = nValue.ToString();
 
                     switch (attr.VarTypeCode)
                     {
-                        case 12010004:
-                        case 12010005:
-                        case 12010006:
-                        case 12010008:
+                        case CDefine.CData.CLASS_I08:
+                        case CDefine.CData.CLASS_I16:
+                        case CDefine.CData.CLASS_I32:
+                        case CDefine.CData.CLASS_STR:
                             attr.IntValue = nValue;
                             break;
                         default:
@@ -367,17 +367,17 @@ namespace CLDefine
             {
                 if (attr.ItemCode.Equals(nCode))
                 {
-                    nRet = 9810001;
+                    nRet = CDefine.CReturn.SUCCESS;
                     attr.StrValue = strValue;
 
                     switch (attr.VarTypeCode)
                     {
-                        case 12010004:
-                        case 12010005:
-                        case 12010006:
+                        case CDefine.CData.CLASS_I08:
+                        case CDefine.CData.CLASS_I16:
+                        case CDefine.CData.CLASS_I32:
                             attr.IntValue = System.Convert.ToInt32(strValue);
                             break;
-                        case 12010008:
+                        case CDefine.CData.CLASS_STR:
                         default:
                             attr.IntValue = 0;
                             break;
@@ -395,15 +395,15 @@ namespace CLDefine
             {
                 if (attr.ItemCode.Equals(nCode))
                 {
-                    nRet = 9810001;
+                    nRet = CDefine.CReturn.SUCCESS;
                     attr.StrValue = nValue.ToString();
 
                     switch (attr.VarTypeCode)
                     {
-                        case 12010004:
-                        case 12010005:
-                        case 12010006:
-                        case 12010008:
+                        case CDefine.CData.CLASS_I08:
+                        case CDefine.CData.CLASS_I16:
+                        case CDefine.CData.CLASS_I32:
+                        case CDefine.CData.CLASS_STR:
                             attr.IntValue = nValue;
                             break;
                         default:
@@ -452,7 +452,7 @@ namespace CLDefine
                     else
                     {
                         m_blBlockOpen = true;
-                        nRet = 9810001;
+                        nRet = CDefine.CReturn.SUCCESS;
                     }
                 }
             }
@@ -506,7 +506,7 @@ namespace CLDefine
                     if(IsBlockOpen())
                     {
                         m_blBlockOpen = false;
-                        nRet = 9810004;
+                        nRet = CDefine.CReturn.BLOCK_CLOSE;
                     }
                 }
                 else
@@ -515,10 +515,10 @@ namespace CLDefine
 
                     switch (nRet)
                     {
-                        case 9810004:
-                            nId = ((CDataBlock)m_arrSubDataBlock[nLastId]).GetPropertyInt(17060003);
-                            strName = ((CDataBlock)m_arrSubDataBlock[nLastId]).GetPropertyStr(17060004);
-                            strVer = ((CDataBlock)m_arrSubDataBlock[nLastId]).GetPropertyStr(17060007);
+                        case CDefine.CReturn.BLOCK_CLOSE:
+                            nId = ((CDataBlock)m_arrSubDataBlock[nLastId]).GetPropertyInt(CDefine.CElement.CODE_CODE);
+                            strName = ((CDataBlock)m_arrSubDataBlock[nLastId]).GetPropertyStr(CDefine.CElement.CODE_NAME);
+                            strVer = ((CDataBlock)m_arrSubDataBlock[nLastId]).GetPropertyStr(CDefine.CElement.CODE_VERSION);
 
                             if (nId > 10000)
                             {
@@ -541,7 +541,7 @@ namespace CLDefine
                                     m_mapVerAndId.Add(strVer, nLastId);
                                 }
                             }
-                            nRet = 9810001;
+                            nRet = CDefine.CReturn.SUCCESS;
                             break;
                         default:
                             break;
@@ -553,7 +553,7 @@ namespace CLDefine
                 if (IsBlockOpen())
                 {
                     m_blBlockOpen = false;
-                    nRet = 9810004;
+                    nRet = CDefine.CReturn.BLOCK_CLOSE;
                 }
             }
 
@@ -742,7 +742,7 @@ namespace CLDefine
             {
                 foreach (CDataBlock child in m_arrSubDataBlock)
                 {
-                    strVal = child.GetPropertyStr(17060002);
+                    strVal = child.GetPropertyStr(CDefine.CElement.CODE_CONTENTS);
 
                     if (!string.IsNullOrEmpty(strVal))
                     {
@@ -772,7 +772,7 @@ namespace CLDefine
             {
                 foreach (CDataBlock child in m_arrSubDataBlock)
                 {
-                    strVal = child.GetPropertyStr(17060002);
+                    strVal = child.GetPropertyStr(CDefine.CElement.CODE_CONTENTS);
 
                     if (!string.IsNullOrEmpty(strVal))
                     {

@@ -89,7 +89,7 @@ namespace CLDefine
             if (m_arrData.Count > nIndex)
             {
                 m_arrData.RemoveAt(nIndex);
-                nRetValue = 9810001;
+                nRetValue = CDefine.CReturn.SUCCESS;
             }
             return nRetValue;
         }

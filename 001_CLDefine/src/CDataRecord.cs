@@ -21,7 +21,7 @@ namespace CLDefine
 
         public CDataRecord()
         {
-            this.DataType = 12010018; //-- DATA RECORD
+            this.DataType = CDefine.CData.CLASS_DATARECORD; //-- DATA RECORD
 
             if (m_mapData == null)
             {

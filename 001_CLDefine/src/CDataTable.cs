@@ -89,19 +89,19 @@ namespace CLDefine
 
             switch (nType)
             {
-                case 12010005: //-- INT16, SHORT
+                case CDefine.CData.CLASS_I16: //-- INT16, SHORT
                     clVarType = typeof(Int16);
                     break;
-                case 12010006: //-- INT32, INT
+                case CDefine.CData.CLASS_I32: //-- INT32, INT
                     clVarType = typeof(Int32);
                     break;
-                case 12010007: //-- INT64, LONG
+                case CDefine.CData.CLASS_I64: //-- INT64, LONG
                     clVarType = typeof(Int64);
                     break;
-                case 12010008: //-- STRING
+                case CDefine.CData.CLASS_STR: //-- STRING
                     clVarType = typeof(string);
                     break;
-                case 12010009: //-- DATETIME
+                case CDefine.CData.CLASS_TME: //-- DATETIME
                     clVarType = typeof(DateTime);
                     break;
                 default:

@@ -98,7 +98,7 @@ namespace CLDefine
 
                     if (refReturnedString != null)
                     {
-                        nRet = 9810001;
+                        nRet = CDefine.CReturn.SUCCESS;
                     }
 
                     sr.Close();
@@ -231,7 +231,7 @@ namespace CLDefine
                 }
                 catch
                 {
-                    nRet = -9809999;
+                    nRet = CDefine.CReturn.ERR_FAIL;
                 }
             }
 
@@ -245,7 +245,7 @@ namespace CLDefine
 
             if (!File.Exists(strFileName))
             {
-                return -9809998;
+                return CDefine.CReturn.ERR_NOT_EXIST;
             }
 
             using (StreamReader sr = File.OpenText(strFileName))
@@ -432,7 +432,7 @@ namespace CLDefine
                     }
                 }
                 sr.Close();
-                nRet = 9810001;
+                nRet = CDefine.CReturn.SUCCESS;
             }
 
             return nRet;
