@@ -42,12 +42,12 @@ namespace CLNetwork
             int i;
             switch (clCmd.TargetNetworkId)
             {
-                case 0:
+                case CDefine.NETWORK_ID_LOCAL:
                     switch (clCmd.TargetDeviceType)
                     {
-                        case 14010003:
-                        case 14010009:
-                        case 14010016:
+                        case CDefine.CDevice.CODE_PRINTER:
+                        case CDefine.CDevice.CODE_KEYBOARD:
+                        case CDefine.CDevice.CODE_AD:
                             #region  RS232
                             if (m_serial != null)
                             {
@@ -98,21 +98,21 @@ namespace CLNetwork
 
             switch (clCmd.CommandMain)
             {
-                case 13040005:  // NET_CONNECT_GET_STATUS 
+                case CDefine.CCommand.COMM_CHECKCONNECTION:
                     switch (clCmd.TargetNetworkId)
                     {
-                        case 0:
+                        case CDefine.NETWORK_ID_LOCAL:
                             switch (clCmd.TargetDeviceType)
                             {
-                                case 14010003:
-                                case 14010009:
-                                case 14010016:
+                                case CDefine.CDevice.CODE_PRINTER:
+                                case CDefine.CDevice.CODE_KEYBOARD:
+                                case CDefine.CDevice.CODE_AD:
                                     #region RS232
                                     if (m_serial != null)
                                     {
                                         if (m_serial.IsOpen)
                                         {
-                                            nRes = 9810001;
+                                            nRes = CDefine.CReturn.SUCCESS;
                                         }
                                         else
                                         {
@@ -143,15 +143,15 @@ namespace CLNetwork
             int nRes = 0;
             switch (clCmd.CommandMain)
             {
-                case 13040003:   // NET_CONNECT_1
+                case CDefine.CCommand.COMM_CONNECT:
                     switch (clCmd.TargetNetworkId)
                     {
-                        case 0:
+                        case CDefine.NETWORK_ID_LOCAL:
                             switch (clCmd.TargetDeviceType)
                             {
-                                case 14010003:
-                                case 14010009:
-                                case 14010016:
+                                case CDefine.CDevice.CODE_PRINTER:
+                                case CDefine.CDevice.CODE_KEYBOARD:
+                                case CDefine.CDevice.CODE_AD:
                                     #region RS232
                                     if (m_serial != null)
                                     {
@@ -163,15 +163,15 @@ namespace CLNetwork
                             break;
                     }
                     break;
-                case 13040004:   // NET_CONNECT_0
+                case CDefine.CCommand.COMM_DISCONNECT:
                     switch (clCmd.TargetNetworkId)
                     {
-                        case 0:
+                        case CDefine.NETWORK_ID_LOCAL:
                             switch (clCmd.TargetDeviceType)
                             {
-                                case 14010003:
-                                case 14010009:
-                                case 14010016:
+                                case CDefine.CDevice.CODE_PRINTER:
+                                case CDefine.CDevice.CODE_KEYBOARD:
+                                case CDefine.CDevice.CODE_AD:
                                     #region RS232
                                     if (m_serial != null)
                                     {
@@ -183,18 +183,18 @@ namespace CLNetwork
                             break;
                     }
                     break;
-                case 13030020:
+                case CDefine.CCommand.CODE_SET_CONFIG:
                     switch (clCmd.CommandSub)
                     {
-                        case 13530035:  // 13530035 : SEQ_INIT_NETWORK_INFO
+                        case CDefine.CCommand.SUB_DATADEVICE:
                             switch (clCmd.TargetNetworkId)
                             {
-                                case 0:
+                                case CDefine.NETWORK_ID_LOCAL:
                                     switch (clCmd.TargetDeviceType)
                                     {
-                                        case 14010003:
-                                        case 14010009:
-                                        case 14010016:
+                                        case CDefine.CDevice.CODE_PRINTER:
+                                        case CDefine.CDevice.CODE_KEYBOARD:
+                                        case CDefine.CDevice.CODE_AD:
                                             #region RS232 Rs232 Rs232Serial
                                             if (m_serial == null)
                                             {

@@ -35,7 +35,7 @@ namespace CLNetwork
         {
             OnRecv = delegateData;
 
-            return 9810001;
+            return CDefine.CReturn.SUCCESS;
         }
 
         public int SetDeviceInfo(CDataDevice clDeviceInfo)
@@ -46,7 +46,7 @@ namespace CLNetwork
 
             timerRetry.Interval = m_clDataDevice.TimeOut;
 
-            return 9810001;
+            return CDefine.CReturn.SUCCESS;
         }
 
         #region RS232 Serial
@@ -75,7 +75,7 @@ namespace CLNetwork
             }
 
             clCmd.TargetPort = m_clDataDevice.PortNo;
-            clCmd.CommandMain = (int)13040007;
+            clCmd.CommandMain = CDefine.CCommand.COMM_NOTIFY;
 
             clData.AddData(enRes);
 
@@ -106,7 +106,7 @@ namespace CLNetwork
                     if (this.IsOpen == true)
                     {
                         timerRetry.Enabled = false;
-                        nRes = 9810001;
+                        nRes = CDefine.CReturn.SUCCESS;
                     }
                 }
             }
@@ -129,7 +129,7 @@ namespace CLNetwork
 
                     if (this.IsOpen == false)
                     {
-                        nRes = 9810001;
+                        nRes = CDefine.CReturn.SUCCESS;
                     }
                 }
             }
@@ -202,7 +202,7 @@ namespace CLNetwork
                         m_objRetryData = objData;
                     }
 
-                    nRes = 9810001;
+                    nRes = CDefine.CReturn.SUCCESS;
                 }
             }
             catch (Exception e)
@@ -235,7 +235,7 @@ namespace CLNetwork
                 if (this.IsOpen)
                 {
                     ProcSendData(m_objRetryData);
-                    nRes = 9810001;
+                    nRes = CDefine.CReturn.SUCCESS;
                 }
             }
             catch (Exception e)

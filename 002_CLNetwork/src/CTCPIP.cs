@@ -267,7 +267,7 @@ namespace CLNetwork
                 {
                     return nRes;
                 }
-                nRes = 9810001;
+                nRes = CDefine.CReturn.SUCCESS;
             }
             return nRes;
         }
@@ -376,7 +376,7 @@ namespace CLNetwork
                         timerRetry.Enabled = true;
                     }
 
-                    nRes = 9810001;
+                    nRes = CDefine.CReturn.SUCCESS;
                 }
             }
             catch (Exception e)
@@ -394,7 +394,7 @@ namespace CLNetwork
                 if (m_clientSocket.Connected)
                 {
                     ProcSendData(m_objRetryData);
-                    nRes = 9810001;
+                    nRes = CDefine.CReturn.SUCCESS;
                 }
             }
             catch (Exception e)
