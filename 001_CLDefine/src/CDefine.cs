@@ -443,7 +443,7 @@ namespace CLDefine {
             new Binder { Code = 9710716, Name = "ZWE" },
             };
         #endregion
-        #region Countyr Code
+        #region Database Code
         public class CDatabase {
             public const int    CODE_WORKMAIN               = 90000001;
             public const int    CODE_WORKSUB                = 90000002;
@@ -889,7 +889,7 @@ namespace CLDefine {
 
 
         }
-        #endregion Countyr Code
+        #endregion Database Code
         #region CLDefine Code
 
 
@@ -1857,7 +1857,7 @@ namespace CLDefine {
             #region Member
             private static Dictionary<string, System.Int32> m_mapNameAndCode;
             #endregion
-            #region Constructr
+            #region Constructor
             static CModel() {
                 m_mapNameAndCode = new Dictionary<string, System.Int32>();
                 m_mapNameAndCode.Add(LP16, 17040001);
@@ -1920,7 +1920,7 @@ namespace CLDefine {
             #region Member
             private static Dictionary<string, System.Int32> m_mapNameAndCode;
             #endregion
-            #region Constructr
+            #region Constructor
             static CEditType()
             {
                 m_mapNameAndCode = new Dictionary<string, System.Int32>();

@@ -14,7 +14,7 @@ namespace CLNetwork
         {
         }
 
-        #region IProtocolIF.ACommInterface override Method
+        #region ACommInterface override Method
 
         /// Module로부터 수신된 Data를 받음.
         public override int OnRecv(CCommand clCmd, CItem clData)
@@ -195,7 +195,7 @@ namespace CLNetwork
                                         case CDefine.CDevice.CODE_PRINTER:
                                         case CDefine.CDevice.CODE_KEYBOARD:
                                         case CDefine.CDevice.CODE_AD:
-                                            #region RS232 Rs232 Rs232Serial
+                                            #region RS232
                                             if (m_serial == null)
                                             {
                                                 m_serial = new CRS232();

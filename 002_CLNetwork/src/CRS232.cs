@@ -49,8 +49,6 @@ namespace CLNetwork
             return CDefine.CReturn.SUCCESS;
         }
 
-        #region RS232 Serial
-        
         private void timerRetry_Tick(object sender, EventArgs e)
         {
             CCommand clCmd = new CCommand();
@@ -270,7 +268,6 @@ namespace CLNetwork
         }
 
         
-        #endregion
         #endregion
         #endregion
     }

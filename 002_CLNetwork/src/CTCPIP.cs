@@ -48,7 +48,7 @@ namespace CLNetwork
             timerRetry.Tick += new EventHandler(timerRetry_Tick);
         }
 
-        #region Thread 2
+        #region Async Client
 
         // ManualResetEvent instances signal completion.
         public static ManualResetEvent allDone = new ManualResetEvent(false);
@@ -198,7 +198,7 @@ namespace CLNetwork
         }
         #endregion
 
-        #region Thread 2
+        #region Async Connect
         //####################################
         //Client - Method to get data before connecting
         //####################################
